@@ -30,9 +30,9 @@ namespace FenbeRen.Zero.Core
         public static async Task DoHostPreRunHooksAsync(this IServiceProvider serviceprovider)
         {
             // Resolves to an empty sequence when no hooks are registered.
-            var hosPreRuns = serviceprovider.GetRequiredService<System.Collections.Generic.IEnumerable<IHostPreRun>>()
+            var hostPreRuns = serviceprovider.GetRequiredService<System.Collections.Generic.IEnumerable<IHostPreRun>>()
                 .OrderBy(h => h.Priority);
-            foreach (var h in hosPreRuns)
+            foreach (var h in hostPreRuns)
             {
                 await h.DoAsync(serviceprovider);
             }
